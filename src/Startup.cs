@@ -8,6 +8,7 @@ using Microsoft.Extensions.Hosting;
 using GALREVAN.Framework.ApiUtils;
 using GALREVAN.Framework.Logging.Business;
 using GALREVAN.Framework.LoggingConfiguration;
+using GALREVAN.QRService.ExtendBusiness;
 
 namespace GALREVAN.QRService.ExtendApis;
 
@@ -40,6 +41,7 @@ public class Startup
         // produce that file.
         services.RegisterSwaggerServiceComponents(Configuration, $"{Assembly.GetExecutingAssembly().GetName().Name}.xml");
         services.RegisterLoggingComponents(Configuration);
+        services.AddScoped<IBarcodeService, BarcodeService>();
     }
     
     public void Configure(IApplicationBuilder app, IWebHostEnvironment env, IHttpContextAccessor contextAccessor)

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace GALREVAN.QRService.Models;
+
+public class BarcodeRequestModel
+{
+    public List<string> Barcodes { get; set; }
+}
