@@ -66,7 +66,7 @@ public class BarcodeController : ApiControllerBase
             var stream = _barcodeService.CreateBarcode(barcode);
             Response.Headers.Add("Access-Control-Expose-Headers", "Content-Disposition");
             var filename = $"listbarcode.png";
-            return File(stream.ToArray(), "application/png", filename);
+            return File(stream.ToArray(), "image/png", filename);
         });
     }
 }
