@@ -46,7 +46,7 @@ public class BarcodeController : ApiControllerBase
             // Without this expose header, browser scripts on another origin cannot read
             // Content-Disposition, so they would not see the suggested file name.
             Response.Headers.Add("Access-Control-Expose-Headers", "Content-Disposition");
-            var filename = $"listbarcode.pdf";
+            var filename = "listbarcode.pdf";
             // ToArray copies the whole PDF into memory, so a long code list costs memory in
             // proportion to its size.
             return File(stream.ToArray(), "application/pdf", filename);
@@ -65,7 +65,7 @@ public class BarcodeController : ApiControllerBase
             // handled depends on the barcode service.
             var stream = _barcodeService.CreateBarcode(barcode);
             Response.Headers.Add("Access-Control-Expose-Headers", "Content-Disposition");
-            var filename = $"listbarcode.png";
+            var filename = "listbarcode.png";
             return File(stream.ToArray(), "image/png", filename);
         });
     }
